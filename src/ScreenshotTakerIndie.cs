@@ -43,12 +43,18 @@ public class ScreenshotTakerIndie : MonoBehaviour
         // one level above the data folder.
         if (Application.platform == RuntimePlatform.OSXEditor ||
             Application.platform == RuntimePlatform.WindowsEditor)
+        {
+            Directory.CreateDirectory(Application.dataPath + "/screenshots");
             File.WriteAllBytes(
                 Application.dataPath + "/screenshots/" + resWidth + "x" + resHeight + "_level_-" + Application.loadedLevel + "-" + currentImageNumber + ".png",
             bytes);
+        }
         else
+        {
+            Directory.CreateDirectory(Application.dataPath + "/../Screenshots");
             File.WriteAllBytes(Application.dataPath + "/../Screenshots/" + resWidth + "x" + resHeight + "_level_-" + Application.loadedLevel + "-" + currentImageNumber + ".png",
             bytes);
+        }
         currentImageNumber++;
         // The texture is created fresh for each capture, so it is destroyed right after encoding.
         UnityEngine.Object.DestroyImmediate(screenShot);
