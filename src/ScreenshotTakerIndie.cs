@@ -38,6 +38,8 @@ public class ScreenshotTakerIndie : MonoBehaviour
         screenShot.ReadPixels(new Rect(0f, 0f, resWidth, resHeight), 0, 0, false);
         currentCamera.targetTexture = null;
         byte[] bytes = screenShot.EncodeToPNG();
+        // The texture is created fresh for each capture, so it is destroyed right after encoding.
+        UnityEngine.Object.DestroyImmediate(screenShot);
         UnityEngine.Debug.Log(resWidth + "x" + resHeight + "_level_-" + Application.loadedLevel + "-" + currentImageNumber + ".png Saved");
         // In the editor, files go under the project's Assets folder; in a build, into Screenshots
         // one level above the data folder.
@@ -56,8 +58,6 @@ public class ScreenshotTakerIndie : MonoBehaviour
             bytes);
         }
         currentImageNumber++;
-        // The texture is created fresh for each capture, so it is destroyed right after encoding.
-        UnityEngine.Object.DestroyImmediate(screenShot);
 
     }
     public virtual void Main()
