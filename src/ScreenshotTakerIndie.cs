@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class ScreenshotTakerIndie : MonoBehaviour

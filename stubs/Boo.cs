@@ -1,2 +1,0 @@
-// Stand-in for Boo's runtime: the script names it, calls nothing.
-namespace Boo.Lang.Runtime { }
