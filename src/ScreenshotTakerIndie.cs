@@ -29,8 +29,7 @@ public class ScreenshotTakerIndie : MonoBehaviour
     {
         int resWidth = Screen.width;
         int resHeight = Screen.height;
-        Texture2D screenShot = null;
-        screenShot = new Texture2D(resWidth, resHeight, TextureFormat.RGB24, false);
+        Texture2D screenShot = new Texture2D(resWidth, resHeight, TextureFormat.RGB24, false);
         // ReadPixels reads the back buffer, which holds the finished frame only after rendering
         // ends, so the read must wait for end of frame.
         yield return new WaitForEndOfFrame();
